@@ -60,111 +60,95 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __ExceptionPtrDestroy(void* pointer);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void delete(void* pointer, ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __std_exception_copy(__std_exception_data* source, __std_exception_data* destination);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __ExceptionPtrCopy(void* destination, void* source);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DeleteArray(void* pointer, ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __std_exception_destroy(__std_exception_data* data);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int WideCharToMultiByte(uint codePage, uint flags, char* wideChars, int wideCount, sbyte* multiBytes, int multiByteCount, sbyte* defaultChar, int* usedDefaultChar);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* NewArray(ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void FreeString(sbyte* text);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* @new(ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void _invoke_watson(char* expression, char* function, char* file, uint line, ulong reserved);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DeleteArray(void* pointer);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* memmove(void* destination, void* source, ulong count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* pointers);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void** __current_exception_context();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void** __current_exception();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* _getFiberPtrId();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint milliseconds);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void __security_init_cookie();
 

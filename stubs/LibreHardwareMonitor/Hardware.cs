@@ -132,6 +132,11 @@ namespace LibreHardwareMonitor.Hardware
 			}
 		}
 
+		public void Close()
+		{
+			Hardware.Clear();
+		}
+
 		public void Accept(IVisitor visitor)
 		{
 			visitor.VisitComputer(this);

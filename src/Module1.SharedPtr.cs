@@ -57,213 +57,213 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void gcl(std.cn* self, std.cn* other)
+	internal unsafe static void CopyConstruct(std.cn* self, std.cn* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void gda(std.pm* self, std.pm* other)
+	internal unsafe static void CopyConstruct(std.pm* self, std.pm* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void dbh(Sensor* self, Sensor* other)
+	internal unsafe static void CopyConstruct(Sensor* self, Sensor* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void dbu(CSProcessorInformation* self, CSProcessorInformation* other)
+	internal unsafe static void CopyConstruct(CSProcessorInformation* self, CSProcessorInformation* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void dbw(CacheInformation* self, CacheInformation* other)
+	internal unsafe static void CopyConstruct(CacheInformation* self, CacheInformation* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void dby(MemoryDevice* self, MemoryDevice* other)
+	internal unsafe static void CopyConstruct(MemoryDevice* self, MemoryDevice* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void eai(Hardware* self, Hardware* other)
+	internal unsafe static void CopyConstruct(Hardware* self, Hardware* other)
 	{
 		CopySharedPtr(self, other);
 	}
 
-	internal unsafe static void ddu(std.cn* self, std.cn* other)
+	internal unsafe static void CopyAssign(std.cn* self, std.cn* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void ddr(std.cm* self, std.cm* other)
+	internal unsafe static void CopyAssign(std.cm* self, std.cm* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void ddo(std.cl* self, std.cl* other)
+	internal unsafe static void CopyAssign(std.cl* self, std.cl* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void ddh(std.ci* self, std.ci* other)
+	internal unsafe static void CopyAssign(std.ci* self, std.ci* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dde(std.ch* self, std.ch* other)
+	internal unsafe static void CopyAssign(std.ch* self, std.ch* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void ddb(std.cg* self, std.cg* other)
+	internal unsafe static void CopyAssign(std.cg* self, std.cg* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dcy(std.cf* self, std.cf* other)
+	internal unsafe static void CopyAssign(std.cf* self, std.cf* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dcv(std.ce* self, std.ce* other)
+	internal unsafe static void CopyAssign(std.ce* self, std.ce* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dcs(std.cd* self, std.cd* other)
+	internal unsafe static void CopyAssign(std.cd* self, std.cd* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dcp(std.cc* self, std.cc* other)
+	internal unsafe static void CopyAssign(std.cc* self, std.cc* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dcm(std.cb* self, std.cb* other)
+	internal unsafe static void CopyAssign(std.cb* self, std.cb* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dzi(std.nl* self, std.nl* other)
+	internal unsafe static void CopyAssign(std.nl* self, std.nl* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void eec(std.pm* self, std.pm* other)
+	internal unsafe static void CopyAssign(std.pm* self, std.pm* other)
 	{
 		AssignSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgc(std.cq* self, std.cq* other)
+	internal unsafe static void MoveConstruct(std.cq* self, std.cq* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dge(std.cr* self, std.cr* other)
+	internal unsafe static void MoveConstruct(std.cr* self, std.cr* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgg(std.cs* self, std.cs* other)
+	internal unsafe static void MoveConstruct(std.cs* self, std.cs* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgi(std.ct* self, std.ct* other)
+	internal unsafe static void MoveConstruct(std.ct* self, std.ct* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgk(std.cu* self, std.cu* other)
+	internal unsafe static void MoveConstruct(std.cu* self, std.cu* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgm(std.cv* self, std.cv* other)
+	internal unsafe static void MoveConstruct(std.cv* self, std.cv* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgo(std.cw* self, std.cw* other)
+	internal unsafe static void MoveConstruct(std.cw* self, std.cw* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgq(std.cx* self, std.cx* other)
+	internal unsafe static void MoveConstruct(std.cx* self, std.cx* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgs(std.cy* self, std.cy* other)
+	internal unsafe static void MoveConstruct(std.cy* self, std.cy* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgu(std.ck* self, std.ck* other)
+	internal unsafe static void MoveConstruct(std.ck* self, std.ck* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgw(std.cz* self, std.cz* other)
+	internal unsafe static void MoveConstruct(std.cz* self, std.cz* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dgy(std.da* self, std.da* other)
+	internal unsafe static void MoveConstruct(std.da* self, std.da* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dha(std.db* self, std.db* other)
+	internal unsafe static void MoveConstruct(std.db* self, std.db* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dmo(std.fj* self, std.fj* other)
+	internal unsafe static void MoveConstruct(std.fj* self, std.fj* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dqn(std.hq* self, std.hq* other)
+	internal unsafe static void MoveConstruct(std.hq* self, std.hq* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void dzz(std.nm* self, std.nm* other)
+	internal unsafe static void MoveConstruct(std.nm* self, std.nm* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void eey(std.pn* self, std.pn* other)
+	internal unsafe static void MoveConstruct(std.pn* self, std.pn* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void ebp(std.hp* self, std.hp* other)
+	internal unsafe static void MoveConstruct(std.hp* self, std.hp* other)
 	{
 		MoveSharedPtr(self, other);
 	}
 
-	internal unsafe static void efj(Sensor* self)
+	internal unsafe static void Destruct(Sensor* self)
 	{
 		ReleaseRefCount((std._Ref_count_base*)*(long*)((long)self + 8));
 	}
 
-	internal unsafe static void eav(Hardware* self)
+	internal unsafe static void Destruct(Hardware* self)
 	{
 		ReleaseRefCount((std._Ref_count_base*)*(long*)((long)self + 8));
 	}
 
-	internal unsafe static void drx(Computer* self)
+	internal unsafe static void Destruct(Computer* self)
 	{
 		ReleaseRefCount((std._Ref_count_base*)*(long*)((long)self + 32));
-		ecb((IComputer*)self);
+		Destruct((IComputer*)self);
 	}
 
-	internal unsafe static void ecb(IComputer* self)
+	internal unsafe static void Destruct(IComputer* self)
 	{
 		ReleaseRefCount((std._Ref_count_base*)*(long*)((long)self + 16));
 	}

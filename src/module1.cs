@@ -170,19 +170,19 @@ internal partial class Module1
 
 	internal unsafe static Identifier* Copy(Identifier* self, Identifier* other)
 	{
-		gcl((std.cn*)self, (std.cn*)other);
+		CopyConstruct((std.cn*)self, (std.cn*)other);
 		return self;
 	}
 
 	internal unsafe static Identifier* Assign(Identifier* self, Identifier* other)
 	{
-		ddu((std.cn*)self, (std.cn*)other);
+		CopyAssign((std.cn*)self, (std.cn*)other);
 		return self;
 	}
 
 	internal unsafe static CsControl* Copy(CsControl* self, CsControl* other)
 	{
-		ddr((std.cm*)self, (std.cm*)other);
+		CopyAssign((std.cm*)self, (std.cm*)other);
 		return self;
 	}
 
@@ -193,61 +193,61 @@ internal partial class Module1
 
 	internal unsafe static Sensor* Copy(Sensor* self, Sensor* other)
 	{
-		ddo((std.cl*)self, (std.cl*)other);
+		CopyAssign((std.cl*)self, (std.cl*)other);
 		return self;
 	}
 
 	internal unsafe static BiosInformation* Copy(BiosInformation* self, BiosInformation* other)
 	{
-		ddh((std.ci*)self, (std.ci*)other);
+		CopyAssign((std.ci*)self, (std.ci*)other);
 		return self;
 	}
 
 	internal unsafe static SystemInformation* Copy(SystemInformation* self, SystemInformation* other)
 	{
-		dde((std.ch*)self, (std.ch*)other);
+		CopyAssign((std.ch*)self, (std.ch*)other);
 		return self;
 	}
 
 	internal unsafe static SystemEnclosure* Copy(SystemEnclosure* self, SystemEnclosure* other)
 	{
-		ddb((std.cg*)self, (std.cg*)other);
+		CopyAssign((std.cg*)self, (std.cg*)other);
 		return self;
 	}
 
 	internal unsafe static BaseBoardInformation* Copy(BaseBoardInformation* self, BaseBoardInformation* other)
 	{
-		dcy((std.cf*)self, (std.cf*)other);
+		CopyAssign((std.cf*)self, (std.cf*)other);
 		return self;
 	}
 
 	internal unsafe static CSProcessorInformation* Copy(CSProcessorInformation* self, CSProcessorInformation* other)
 	{
-		dcv((std.ce*)self, (std.ce*)other);
+		CopyAssign((std.ce*)self, (std.ce*)other);
 		return self;
 	}
 
 	internal unsafe static CacheInformation* Copy(CacheInformation* self, CacheInformation* other)
 	{
-		dcs((std.cd*)self, (std.cd*)other);
+		CopyAssign((std.cd*)self, (std.cd*)other);
 		return self;
 	}
 
 	internal unsafe static MemoryDevice* Copy(MemoryDevice* self, MemoryDevice* other)
 	{
-		dcp((std.cc*)self, (std.cc*)other);
+		CopyAssign((std.cc*)self, (std.cc*)other);
 		return self;
 	}
 
 	internal unsafe static SMBios* Copy(SMBios* self, SMBios* other)
 	{
-		dcm((std.cb*)self, (std.cb*)other);
+		CopyAssign((std.cb*)self, (std.cb*)other);
 		return self;
 	}
 
 	internal unsafe static void* DeletingDestructor(IComputer* self, uint flags)
 	{
-		ecb(self);
+		Destruct(self);
 		if ((flags & 1u) != 0)
 		{
 			delete(self, 24uL);
@@ -267,67 +267,67 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.bx* self, std.bx* other)
 	{
-		dgc((std.cq*)self, (std.cq*)other);
+		MoveConstruct((std.cq*)self, (std.cq*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cb* self, std.cb* other)
 	{
-		dge((std.cr*)self, (std.cr*)other);
+		MoveConstruct((std.cr*)self, (std.cr*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cc* self, std.cc* other)
 	{
-		dgg((std.cs*)self, (std.cs*)other);
+		MoveConstruct((std.cs*)self, (std.cs*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cd* self, std.cd* other)
 	{
-		dgi((std.ct*)self, (std.ct*)other);
+		MoveConstruct((std.ct*)self, (std.ct*)other);
 	}
 
 	internal unsafe static void MovePtr(std.ce* self, std.ce* other)
 	{
-		dgk((std.cu*)self, (std.cu*)other);
+		MoveConstruct((std.cu*)self, (std.cu*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cf* self, std.cf* other)
 	{
-		dgm((std.cv*)self, (std.cv*)other);
+		MoveConstruct((std.cv*)self, (std.cv*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cg* self, std.cg* other)
 	{
-		dgo((std.cw*)self, (std.cw*)other);
+		MoveConstruct((std.cw*)self, (std.cw*)other);
 	}
 
 	internal unsafe static void MovePtr(std.ch* self, std.ch* other)
 	{
-		dgq((std.cx*)self, (std.cx*)other);
+		MoveConstruct((std.cx*)self, (std.cx*)other);
 	}
 
 	internal unsafe static void MovePtr(std.ci* self, std.ci* other)
 	{
-		dgs((std.cy*)self, (std.cy*)other);
+		MoveConstruct((std.cy*)self, (std.cy*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cj* self, std.cj* other)
 	{
-		dgu((std.ck*)self, (std.ck*)other);
+		MoveConstruct((std.ck*)self, (std.ck*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cl* self, std.cl* other)
 	{
-		dgw((std.cz*)self, (std.cz*)other);
+		MoveConstruct((std.cz*)self, (std.cz*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cm* self, std.cm* other)
 	{
-		dgy((std.da*)self, (std.da*)other);
+		MoveConstruct((std.da*)self, (std.da*)other);
 	}
 
 	internal unsafe static void MovePtr(std.cn* self, std.cn* other)
 	{
-		dha((std.db*)self, (std.db*)other);
+		MoveConstruct((std.db*)self, (std.db*)other);
 	}
 
 	[SpecialName]
@@ -1020,7 +1020,7 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.fb* self, std.fb* other)
 	{
-		dmo((std.fj*)self, (std.fj*)other);
+		MoveConstruct((std.fj*)self, (std.fj*)other);
 	}
 
 	internal unsafe static void Swap(innerGroup** left, innerGroup** right)
@@ -1051,7 +1051,7 @@ internal partial class Module1
 
 	internal unsafe static void* DeletingDestructor(Computer* self, uint flags)
 	{
-		drx(self);
+		Destruct(self);
 		if ((flags & 1u) != 0)
 		{
 			delete(self, 40uL);
@@ -1176,7 +1176,7 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.hj* self, std.hj* other)
 	{
-		dqn((std.hq*)self, (std.hq*)other);
+		MoveConstruct((std.hq*)self, (std.hq*)other);
 	}
 
 	[SpecialName]
@@ -1738,7 +1738,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElement(std.lf* allocator, Hardware* pointer, Hardware* source)
 	{
-		eai(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static Hardware* AllocateCount(std.lf* allocator, ulong* count)
@@ -1758,7 +1758,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyElement(std.lf* allocator, Hardware* pointer)
 	{
-		eav(pointer);
+		Destruct(pointer);
 	}
 
 	[SecuritySafeCritical]
@@ -1790,7 +1790,7 @@ internal partial class Module1
 
 	internal unsafe static void* DeletingDestructor(Hardware* self, uint flags)
 	{
-		eav(self);
+		Destruct(self);
 		if ((flags & 1u) != 0)
 		{
 			delete(self, 16uL);
@@ -1836,7 +1836,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAt(std.lf* allocator, Hardware* pointer, Hardware* source)
 	{
-		eai(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal static ulong GetHardwareByteSize(ulong count)
@@ -1971,7 +1971,7 @@ internal partial class Module1
 
 	internal unsafe static GroupAffinity* Assign(GroupAffinity* self, GroupAffinity* other)
 	{
-		dzi((std.nl*)self, (std.nl*)other);
+		CopyAssign((std.nl*)self, (std.nl*)other);
 		return self;
 	}
 
@@ -2039,7 +2039,7 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.nl* self, std.nl* other)
 	{
-		dzz((std.nm*)self, (std.nm*)other);
+		MoveConstruct((std.nm*)self, (std.nm*)other);
 	}
 
 	internal unsafe static void Swap(innerGroupAffinity** left, innerGroupAffinity** right)
@@ -2161,7 +2161,7 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.hi* self, std.hi* other)
 	{
-		ebp((std.hp*)self, (std.hp*)other);
+		MoveConstruct((std.hp*)self, (std.hp*)other);
 	}
 
 	internal unsafe static std.oc* GetAllocator(std.nr* self)
@@ -2181,7 +2181,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyElement(std.oc* allocator, Sensor* pointer)
 	{
-		efj(pointer);
+		Destruct(pointer);
 	}
 
 	internal unsafe static void Swap(innerHardware** left, innerHardware** right)
@@ -2198,7 +2198,7 @@ internal partial class Module1
 
 	internal unsafe static void* DeletingDestructor(Sensor* self, uint flags)
 	{
-		efj(self);
+		Destruct(self);
 		if ((flags & 1u) != 0)
 		{
 			delete(self, 16uL);
@@ -2292,13 +2292,13 @@ internal partial class Module1
 
 	internal unsafe static ParameterDescription* Copy(ParameterDescription* self, ParameterDescription* other)
 	{
-		gda((std.pm*)self, (std.pm*)other);
+		CopyConstruct((std.pm*)self, (std.pm*)other);
 		return self;
 	}
 
 	internal unsafe static ParameterDescription* Assign(ParameterDescription* self, ParameterDescription* other)
 	{
-		eec((std.pm*)self, (std.pm*)other);
+		CopyAssign((std.pm*)self, (std.pm*)other);
 		return self;
 	}
 
@@ -2366,7 +2366,7 @@ internal partial class Module1
 
 	internal unsafe static void MovePtr(std.pm* self, std.pm* other)
 	{
-		eey((std.pn*)self, (std.pn*)other);
+		MoveConstruct((std.pn*)self, (std.pn*)other);
 	}
 
 	internal unsafe static void Swap(innerParameterDescription** left, innerParameterDescription** right)
@@ -3411,7 +3411,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructObject(Sensor* target, Sensor* source)
 	{
-		dbh(target, source);
+		CopyConstruct(target, source);
 	}
 
 	internal unsafe static Sensor* AllocateCount(std.oc* allocator, ulong* count)
@@ -3421,7 +3421,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElement(std.oc* allocator, Sensor* pointer, Sensor* source)
 	{
-		dbh(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static Sensor* Deref(Sensor** iterator)
@@ -3456,7 +3456,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructObject(MemoryDevice* target, MemoryDevice* source)
 	{
-		dby(target, source);
+		CopyConstruct(target, source);
 	}
 
 	internal unsafe static MemoryDevice* AllocateCount(std.rq* allocator, ulong* count)
@@ -3466,7 +3466,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElement(std.rq* allocator, MemoryDevice* pointer, MemoryDevice* source)
 	{
-		dby(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static MemoryDevice* Deref(MemoryDevice** iterator)
@@ -3476,7 +3476,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructObject(CacheInformation* target, CacheInformation* source)
 	{
-		dbw(target, source);
+		CopyConstruct(target, source);
 	}
 
 	internal unsafe static CacheInformation* AllocateCount(std.rp* allocator, ulong* count)
@@ -3486,7 +3486,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElement(std.rp* allocator, CacheInformation* pointer, CacheInformation* source)
 	{
-		dbw(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static CacheInformation* Deref(CacheInformation** iterator)
@@ -3496,7 +3496,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructObject(CSProcessorInformation* target, CSProcessorInformation* source)
 	{
-		dbu(target, source);
+		CopyConstruct(target, source);
 	}
 
 	internal unsafe static CSProcessorInformation* AllocateCount(std.ro* allocator, ulong* count)
@@ -3506,7 +3506,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElement(std.ro* allocator, CSProcessorInformation* pointer, CSProcessorInformation* source)
 	{
-		dbu(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static CSProcessorInformation* Deref(CSProcessorInformation** iterator)
@@ -3797,7 +3797,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAt(std.oc* allocator, Sensor* pointer, Sensor* source)
 	{
-		dbh(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static SensorValue** Move(SensorValue** arg)
@@ -3822,7 +3822,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAt(std.rq* allocator, MemoryDevice* pointer, MemoryDevice* source)
 	{
-		dby(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static CacheInformation* Identity(CacheInformation* arg)
@@ -3832,7 +3832,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAt(std.rp* allocator, CacheInformation* pointer, CacheInformation* source)
 	{
-		dbw(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal unsafe static CSProcessorInformation* Identity(CSProcessorInformation* arg)
@@ -3842,7 +3842,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAt(std.ro* allocator, CSProcessorInformation* pointer, CSProcessorInformation* source)
 	{
-		dbu(pointer, source);
+		CopyConstruct(pointer, source);
 	}
 
 	internal static ulong GetParameterByteSize(ulong count)

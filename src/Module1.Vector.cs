@@ -57,7 +57,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void dtz(std.ew* self, Hardware* item)
+	internal unsafe static void EmplaceElement(std.ew* self, Hardware* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		Hardware* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -65,12 +65,12 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void esv(std.ew* self, Hardware* item)
+	internal unsafe static void AppendElement(std.ew* self, Hardware* item)
 	{
-		dtz(self, item);
+		EmplaceElement(self, item);
 	}
 
-	internal unsafe static void ess(std.nr* self, Sensor* item)
+	internal unsafe static void AppendElement(std.nr* self, Sensor* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		Sensor* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -78,7 +78,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void esu(std.ns* self, SensorValue* item)
+	internal unsafe static void AppendElement(std.ns* self, SensorValue* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		SensorValue* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -86,7 +86,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void esx(std.nt* self, Parameter* item)
+	internal unsafe static void AppendElement(std.nt* self, Parameter* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 8uL);
 		Parameter* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -94,7 +94,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 8uL);
 	}
 
-	internal unsafe static void etc(std.nu* self, MemoryDevice* item)
+	internal unsafe static void AppendElement(std.nu* self, MemoryDevice* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		MemoryDevice* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -102,7 +102,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void eth(std.nv* self, CacheInformation* item)
+	internal unsafe static void AppendElement(std.nv* self, CacheInformation* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		CacheInformation* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -110,7 +110,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void etm(std.nw* self, CSProcessorInformation* item)
+	internal unsafe static void AppendElement(std.nw* self, CSProcessorInformation* item)
 	{
 		ulong capacity = GetGrownCapacity(self, 16uL);
 		CSProcessorInformation* block = (capacity != 0) ? Allocate(GetAllocatorRef(self), capacity) : null;
@@ -118,7 +118,7 @@ internal partial class Module1
 		CommitBack(self, block, capacity, 16uL);
 	}
 
-	internal unsafe static void duv(std.ew* self)
+	internal unsafe static void DestroyAndFree(std.ew* self)
 	{
 		for (Hardware* item = (Hardware*)*(long*)self; item != (Hardware*)*(long*)((long)self + 8); item++)
 		{
@@ -127,7 +127,7 @@ internal partial class Module1
 		FreeVector(self);
 	}
 
-	internal unsafe static void ebl(std.nr* self)
+	internal unsafe static void DestroyAndFree(std.nr* self)
 	{
 		for (Sensor* item = (Sensor*)*(long*)self; item != (Sensor*)*(long*)((long)self + 8); item++)
 		{
@@ -136,12 +136,12 @@ internal partial class Module1
 		FreeVector(self);
 	}
 
-	internal unsafe static void ehc(std.ns* self)
+	internal unsafe static void DestroyAndFree(std.ns* self)
 	{
 		FreeVector(self);
 	}
 
-	internal unsafe static void ehb(std.nt* self)
+	internal unsafe static void DestroyAndFree(std.nt* self)
 	{
 		for (Parameter* item = (Parameter*)*(long*)self; item != (Parameter*)*(long*)((long)self + 8); item++)
 		{
@@ -150,7 +150,7 @@ internal partial class Module1
 		FreeVector(self);
 	}
 
-	internal unsafe static void epm(std.nu* self)
+	internal unsafe static void DestroyAndFree(std.nu* self)
 	{
 		for (MemoryDevice* item = (MemoryDevice*)*(long*)self; item != (MemoryDevice*)*(long*)((long)self + 8); item++)
 		{
@@ -159,7 +159,7 @@ internal partial class Module1
 		FreeVector(self);
 	}
 
-	internal unsafe static void epl(std.nv* self)
+	internal unsafe static void DestroyAndFree(std.nv* self)
 	{
 		for (CacheInformation* item = (CacheInformation*)*(long*)self; item != (CacheInformation*)*(long*)((long)self + 8); item++)
 		{
@@ -168,7 +168,7 @@ internal partial class Module1
 		FreeVector(self);
 	}
 
-	internal unsafe static void epk(std.nw* self)
+	internal unsafe static void DestroyAndFree(std.nw* self)
 	{
 		for (CSProcessorInformation* item = (CSProcessorInformation*)*(long*)self; item != (CSProcessorInformation*)*(long*)((long)self + 8); item++)
 		{
@@ -178,12 +178,12 @@ internal partial class Module1
 	}
 
 	// Blocks of 4096 bytes and more are 32-byte aligned, with the pointer that @new gave just before them.
-	internal unsafe static void* dkj(ulong bytes)
+	internal unsafe static void* AllocateAligned(ulong bytes)
 	{
 		ulong blockSize = bytes + 39;
 		if (blockSize <= bytes)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		long raw = (long)@new(blockSize);
 		long block = (raw + 39) & ~31L;
@@ -201,7 +201,7 @@ internal partial class Module1
 		delete(block, bytes);
 	}
 
-	internal static void die()
+	internal static void ThrowBadArrayNewLength()
 	{
 		throw new OutOfMemoryException("bad array new length");
 	}
@@ -218,7 +218,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static sbyte* gco(std.dj* self)
+	internal unsafe static sbyte* GetBuffer(std.dj* self)
 	{
 		return (*(ulong*)((long)self + 24) > 15) ? (sbyte*)*(long*)self : (sbyte*)self;
 	}

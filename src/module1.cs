@@ -697,7 +697,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Allocate(std.dk* self, ulong count)
 	{
-		void* result = ((count != 0) ? ((count >= 4096) ? dkj(count) : @new(count)) : null);
+		void* result = ((count != 0) ? ((count >= 4096) ? AllocateAligned(count) : @new(count)) : null);
 		return (sbyte*)result;
 	}
 
@@ -709,7 +709,7 @@ internal partial class Module1
 		}
 		if (bytes >= 4096)
 		{
-			return dkj(bytes);
+			return AllocateAligned(bytes);
 		}
 		return @new(bytes);
 	}
@@ -1532,7 +1532,7 @@ internal partial class Module1
 
 	internal unsafe static void EmplaceBack(std.ew* self, Hardware* item)
 	{
-		dtz(self, item);
+		EmplaceElement(self, item);
 	}
 
 	internal unsafe static innerSMBios* GetPointer(std.cb* self)
@@ -1630,7 +1630,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVector(std.ew* self)
 	{
-		duv(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static innerComputer* Forward(innerComputer* value)
@@ -1822,10 +1822,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (Hardware*)result;
 	}
 
@@ -1843,7 +1843,7 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		return count * 16;
 	}
@@ -2149,7 +2149,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVector(std.nr* self)
 	{
-		ebl(self);
+		DestroyAndFree(self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2402,7 +2402,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* GetStringPointer(std.bv* self)
 	{
-		return gco((std.dj*)self);
+		return GetBuffer((std.dj*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2464,12 +2464,12 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVector(std.nt* self)
 	{
-		ehb(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static void DestroyVector(std.ns* self)
 	{
-		ehc(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static innerCsControl* Forward(innerCsControl* value)
@@ -2927,17 +2927,17 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVector(std.nw* self)
 	{
-		epk(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static void DestroyVector(std.nv* self)
 	{
-		epl(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static void DestroyVector(std.nu* self)
 	{
-		epm(self);
+		DestroyAndFree(self);
 	}
 
 	internal unsafe static innerBiosInformation* Forward(innerBiosInformation* value)
@@ -3118,37 +3118,37 @@ internal partial class Module1
 
 	internal unsafe static void PushBack(std.nr* self, Sensor* item)
 	{
-		ess(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.ns* self, SensorValue* item)
 	{
-		esu(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.ew* self, Hardware* item)
 	{
-		esv(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.nt* self, Parameter* item)
 	{
-		esx(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.nu* self, MemoryDevice* item)
 	{
-		etc(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.nv* self, CacheInformation* item)
 	{
-		eth(self, item);
+		AppendElement(self, item);
 	}
 
 	internal unsafe static void PushBack(std.nw* self, CSProcessorInformation* item)
 	{
-		etm(self, item);
+		AppendElement(self, item);
 	}
 
 	[DebuggerStepThrough]
@@ -3703,10 +3703,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (CSProcessorInformation*)result;
 	}
 
@@ -3719,10 +3719,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (CacheInformation*)result;
 	}
 
@@ -3735,10 +3735,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (MemoryDevice*)result;
 	}
 
@@ -3751,10 +3751,10 @@ internal partial class Module1
 	{
 		if (count > 2305843009213693951L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 8;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (Parameter*)result;
 	}
 
@@ -3767,10 +3767,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (SensorValue*)result;
 	}
 
@@ -3783,10 +3783,10 @@ internal partial class Module1
 	{
 		if (count > 1152921504606846975L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		ulong bytes = count * 16;
-		void* result = ((bytes != 0) ? ((bytes >= 4096) ? dkj(bytes) : @new(bytes)) : null);
+		void* result = ((bytes != 0) ? ((bytes >= 4096) ? AllocateAligned(bytes) : @new(bytes)) : null);
 		return (Sensor*)result;
 	}
 
@@ -3849,7 +3849,7 @@ internal partial class Module1
 	{
 		if (count > 2305843009213693951L)
 		{
-			die();
+			ThrowBadArrayNewLength();
 		}
 		return count * 8;
 	}
@@ -3896,7 +3896,7 @@ internal partial class Module1
 		innerVisitor* value;
 		try
 		{
-			value = (ptr != null) ? fcc(ptr) : null;
+			value = (ptr != null) ? ConstructInnerVisitor(ptr) : null;
 			flag = true;
 		}
 		finally

@@ -12,28 +12,28 @@ internal partial class Module1
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
 	[FixedAddressValueType]
-	internal static bool cwl;
+	internal static bool defaultDomainInitializedPerProcess;
 
 	[FixedAddressValueType]
-	internal static bool cwr;
+	internal static bool defaultDomainInitializedNative;
 
 	[FixedAddressValueType]
-	internal static bool cwo;
+	internal static bool defaultDomainInitializedNativeFromConstructor;
 
 	[FixedAddressValueType]
-	internal static bool cwj;
+	internal static bool moduleInitialized;
 
 	[FixedAddressValueType]
-	internal static int cwm;
+	internal static int loadedDomainCount;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* cyl;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* cyp;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
 	[FixedAddressValueType]
-	internal static ulong cym;
+	internal static ulong __exit_list_size_m;
 
 	[SecuritySafeCritical]
 	unsafe static Module1()
@@ -51,7 +51,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void fdx(b.LanguageSupport* self)
+	internal unsafe static void InitializeModulePhases(b.LanguageSupport* self)
 	{
 		isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (isDefaultDomain)
@@ -61,7 +61,7 @@ internal partial class Module1
 		SetTarget((ti*)self, "The C++ module failed to load during process initialization.\n");
 		initializedPerProcess = b.Progress.Started;
 		_initatexit_m();
-		cwl = true;
+		defaultDomainInitializedPerProcess = true;
 		initializedPerProcess = b.Progress.Finished;
 		SetTarget((ti*)self, "The C++ module failed to load during appdomain initialization.\n");
 		initializedPerThread = b.Progress.Started;
@@ -69,11 +69,11 @@ internal partial class Module1
 		initializedPerThread = b.Progress.Finished;
 		InitializeUninitializer(self);
 		initialized = 1;
-		cwj = true;
+		moduleInitialized = true;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void fdj()
+	internal unsafe static void RunDefaultDomainInitialization()
 	{
 		if (NeedsInitialization())
 		{
@@ -82,19 +82,19 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdf()
+	internal static bool HasPerProcess()
 	{
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdg()
+	internal static bool HasNative()
 	{
 		return false;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void fea()
+	internal unsafe static void RunDefaultDomainUninitialization()
 	{
 		UninitializeDefaultDomain(null);
 	}
@@ -108,7 +108,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void _exit_callback()
 	{
-		CallExitList(ref cyl, ref cyp, ref cym);
+		CallExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size_m);
 	}
 
 	// Calls the entries of an exit list that _initatexit_m or _initatexit_app_domain set up, last first,
@@ -134,21 +134,21 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void fem(object value)
+	internal unsafe static void AllocateLockHandle(object value)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(value);
 		lockHandle = intPtr.ToPointer();
 	}
 
 	[SecurityCritical]
-	internal static object fen()
+	internal static object GetLockObject()
 	{
 		ValueType handle = GetLockHandle();
 		return (handle != null) ? ((GCHandle)handle).Target : null;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void feo()
+	internal unsafe static void FreeLockHandle()
 	{
 		IntPtr intPtr = new IntPtr(lockHandle);
 		GCHandle gCHandle = (GCHandle)intPtr;

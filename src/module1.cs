@@ -4058,7 +4058,7 @@ internal partial class Module1
 	internal static bool NeedsInitialization()
 	{
 		int result;
-		if ((fdf() && !cwl) || (fdg() && !cwr && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
+		if ((HasPerProcess() && !defaultDomainInitializedPerProcess) || (HasNative() && !defaultDomainInitializedNative && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
 		{
 			result = 1;
 		}
@@ -4072,7 +4072,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsModuleInitialized()
 	{
-		return cwj;
+		return moduleInitialized;
 	}
 
 	internal static void ResetInitialized()
@@ -4114,7 +4114,7 @@ internal partial class Module1
 	internal unsafe static void InitializeDefaultDomain(b.LanguageSupport* self)
 	{
 		SetTarget((ti*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		fdj();
+		RunDefaultDomainInitialization();
 	}
 
 	[DebuggerStepThrough]
@@ -4135,14 +4135,14 @@ internal partial class Module1
 	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		cwl = false;
-		if (cwo)
+		defaultDomainInitializedPerProcess = false;
+		if (defaultDomainInitializedNativeFromConstructor)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			cwo = false;
+			defaultDomainInitializedNativeFromConstructor = false;
 		}
-		cwr = false;
+		defaultDomainInitializedNative = false;
 		return 0;
 	}
 
@@ -4153,11 +4153,11 @@ internal partial class Module1
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref uninitialized, 1) == 0)
 		{
-			bool isLast = Interlocked.Decrement(ref cwm) == 0;
+			bool isLast = Interlocked.Decrement(ref loadedDomainCount) == 0;
 			InvokeAppExitCallback();
 			if (isLast)
 			{
-				fea();
+				RunDefaultDomainUninitialization();
 			}
 		}
 	}
@@ -4169,11 +4169,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool isLast = Interlocked.Decrement(ref cwm) == 0;
+			bool isLast = Interlocked.Decrement(ref loadedDomainCount) == 0;
 			InvokeAppExitCallback();
 			if (isLast)
 			{
-				fea();
+				RunDefaultDomainUninitialization();
 			}
 		}
 		catch (Exception ex)
@@ -4215,10 +4215,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref cwm);
+				Interlocked.Increment(ref loadedDomainCount);
 				flag = true;
 			}
-			fdx(self);
+			InitializeModulePhases(self);
 		}
 		catch (Exception ex)
 		{
@@ -4292,7 +4292,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		lockHandle = null;
-		fem(value);
+		AllocateLockHandle(value);
 	}
 
 	[SecurityCritical]
@@ -4300,7 +4300,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return (byte)((fen() != null) ? 1u : 0u) != 0;
+		return (byte)((GetLockObject() != null) ? 1u : 0u) != 0;
 	}
 
 	[DebuggerStepThrough]
@@ -4322,7 +4322,7 @@ internal partial class Module1
 		lockRefCount--;
 		if (lockRefCount == 0)
 		{
-			feo();
+			FreeLockHandle();
 		}
 	}
 
@@ -4330,14 +4330,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(fen());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(fen());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[SecurityCritical]
@@ -4392,9 +4392,9 @@ internal partial class Module1
 		if (AcquireLockReference())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			cyl = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-			cyp = cyl;
-			cym = 32uL;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32uL;
 			result = 1;
 		}
 		return result;

@@ -25,13 +25,13 @@ public unsafe class StartupTests
 		Assert.Equal(b.Progress.Finished, Module1.initializedPerThread);
 		Assert.True(Module1.__scrt_is_safe_for_managed_code());
 		Assert.False(Module1.NeedsInitialization());
-		Assert.Equal(32uL, Module1.cym);
+		Assert.Equal(32uL, Module1.__exit_list_size_m);
 		Assert.Equal(32uL, Module1.__exit_list_size_app_domain);
-		void* processList = Module1.DecodePointer(Module1.cyl);
+		void* processList = Module1.DecodePointer(Module1.__onexitbegin_m);
 		void* domainList = Module1.DecodePointer(Module1.__onexitbegin_app_domain);
-		Assert.True(processList != null && processList != Module1.cyl);
+		Assert.True(processList != null && processList != Module1.__onexitbegin_m);
 		Assert.True(domainList != null && domainList != Module1.__onexitbegin_app_domain);
-		Assert.True(Module1.EncodePointer(processList) == Module1.cyl);
+		Assert.True(Module1.EncodePointer(processList) == Module1.__onexitbegin_m);
 	}
 
 	[Fact]
@@ -46,22 +46,22 @@ public unsafe class StartupTests
 			Module1.DomainUnload(null, null);
 			Assert.Equal(new[] { "second", "first" }, calls);
 			Assert.Equal(1, Module1.uninitialized);
-			Assert.True(Module1.cyl == null && Module1.cyp == null && Module1.cym == 0);
+			Assert.True(Module1.__onexitbegin_m == null && Module1.__onexitend_m == null && Module1.__exit_list_size_m == 0);
 			Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__exit_list_size_app_domain == 0);
-			Assert.False(Module1.cwl);
+			Assert.False(Module1.defaultDomainInitializedPerProcess);
 			Assert.Equal(0, Module1.lockRefCount);
 			Assert.False(Module1.TryEnterLock());
 			Module1.DomainUnload(null, null);
 			Assert.Equal(2, calls.Count);
-			Assert.Equal(0, Module1.cwm);
+			Assert.Equal(0, Module1.loadedDomainCount);
 		}
 		finally
 		{
 			Module1.ResetUninitialized();
 			Module1._initatexit_m();
-			Module1.cwl = true;
+			Module1.defaultDomainInitializedPerProcess = true;
 			Module1._initatexit_app_domain();
-			Interlocked.Increment(ref Module1.cwm);
+			Interlocked.Increment(ref Module1.loadedDomainCount);
 		}
 	}
 

@@ -38,7 +38,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	unsafe static Module1()
 	{
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		ConstructLanguageSupport(&languageSupport);
 		try
 		{
@@ -51,7 +51,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeModulePhases(b.LanguageSupport* self)
+	internal unsafe static void InitializeModulePhases(CrtImplementationDetails.LanguageSupport* self)
 	{
 		isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (isDefaultDomain)
@@ -59,14 +59,14 @@ internal partial class Module1
 			InitializeDefaultDomain(self);
 		}
 		SetTarget((ti*)self, "The C++ module failed to load during process initialization.\n");
-		initializedPerProcess = b.Progress.Started;
+		initializedPerProcess = CrtImplementationDetails.Progress.Started;
 		_initatexit_m();
 		defaultDomainInitializedPerProcess = true;
-		initializedPerProcess = b.Progress.Finished;
+		initializedPerProcess = CrtImplementationDetails.Progress.Finished;
 		SetTarget((ti*)self, "The C++ module failed to load during appdomain initialization.\n");
-		initializedPerThread = b.Progress.Started;
+		initializedPerThread = CrtImplementationDetails.Progress.Started;
 		_initatexit_app_domain();
-		initializedPerThread = b.Progress.Finished;
+		initializedPerThread = CrtImplementationDetails.Progress.Finished;
 		InitializeUninitializer(self);
 		initialized = 1;
 		moduleInitialized = true;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal enum Progress
 	{

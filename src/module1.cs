@@ -16,10 +16,10 @@ internal partial class Module1
 	internal static int uninitialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress initializedVtables;
+	internal static CrtImplementationDetails.Progress initializedVtables;
 
 	[FixedAddressValueType]
-	internal static b.Progress initializedNative;
+	internal static CrtImplementationDetails.Progress initializedNative;
 
 	[FixedAddressValueType]
 	internal static int initialized;
@@ -28,10 +28,10 @@ internal partial class Module1
 	internal static bool isDefaultDomain;
 
 	[FixedAddressValueType]
-	internal static b.Progress initializedPerThread;
+	internal static CrtImplementationDetails.Progress initializedPerThread;
 
 	[FixedAddressValueType]
-	internal static b.Progress initializedPerProcess;
+	internal static CrtImplementationDetails.Progress initializedPerProcess;
 
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
@@ -4016,22 +4016,22 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4092,26 +4092,26 @@ internal partial class Module1
 
 	internal static void ResetInitializedPerThread()
 	{
-		initializedPerThread = b.Progress.NotStarted;
+		initializedPerThread = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitializedVtables()
 	{
-		initializedVtables = b.Progress.NotStarted;
+		initializedVtables = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitializedPerProcess()
 	{
-		initializedPerProcess = b.Progress.NotStarted;
+		initializedPerProcess = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitializedNative()
 	{
-		initializedNative = b.Progress.NotStarted;
+		initializedNative = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static void InitializeDefaultDomain(b.LanguageSupport* self)
+	internal unsafe static void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* self)
 	{
 		SetTarget((ti*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		RunDefaultDomainInitialization();
@@ -4119,7 +4119,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void InitializeUninitializer(b.LanguageSupport* self)
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* self)
 	{
 		SetTarget((ti*)self, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
@@ -4165,7 +4165,7 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void Cleanup(b.LanguageSupport* self, Exception innerException)
+	internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* self, Exception innerException)
 	{
 		try
 		{
@@ -4187,14 +4187,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
 	{
 		ConstructRoot((ti*)self);
 		return self;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* self)
+	internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
 	{
 		FreeRoot((ti*)self);
 	}
@@ -4202,7 +4202,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
-	internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* self)
+	internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -4417,7 +4417,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		RuntimeTypeHandle typeHandle = typeof(b.ThisModule).TypeHandle;
+		RuntimeTypeHandle typeHandle = typeof(CrtImplementationDetails.ThisModule).TypeHandle;
 		return typeHandle.GetModuleHandle();
 	}
 

@@ -21,8 +21,8 @@ public unsafe class StartupTests
 	public void StartRunsBothPhasesAndKeepsTheExitListsEncoded()
 	{
 		Assert.True(Module1.IsModuleInitialized());
-		Assert.Equal(b.Progress.Finished, Module1.initializedPerProcess);
-		Assert.Equal(b.Progress.Finished, Module1.initializedPerThread);
+		Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.initializedPerProcess);
+		Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.initializedPerThread);
 		Assert.True(Module1.__scrt_is_safe_for_managed_code());
 		Assert.False(Module1.NeedsInitialization());
 		Assert.Equal(32uL, Module1.__exit_list_size_m);
